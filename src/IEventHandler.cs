@@ -1,0 +1,7 @@
+/// <summary>
+/// Single callback for receivers of EventContext events; it returns nothing.
+/// </summary>
+public interface IEventHandler
+{
+	void OnEvent(EventContext evt);
+}

@@ -1,0 +1,10 @@
+[System.Serializable]
+public enum LeaderboardEntryFormat
+{
+	/// <summary>
+	/// Unity serializes enums by number, so reordering alters stored values.
+	/// </summary>
+	normal,
+	mass,
+	length
+}

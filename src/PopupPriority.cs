@@ -1,0 +1,10 @@
+public enum PopupPriority
+{
+	/// <summary>
+	/// Numbers rise from immediate at 0 to last at 3.
+	/// </summary>
+	immediate = 0,
+	next,
+	normal,
+	last
+}

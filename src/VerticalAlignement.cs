@@ -1,0 +1,10 @@
+public enum VerticalAlignement
+{
+	top = 0,
+	middle,
+	bottom,
+	/// <summary>
+	/// none is 3, after the three real alignments, and top is the default.
+	/// </summary>
+	none
+}
