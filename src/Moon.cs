@@ -7,7 +7,7 @@ using System;
 /// </summary>
 public class Moon : MonoBehaviour {
 
-    TimeOfDayManager _tod;
+    GlobalTimeManager _tod;
     float _duration;
     SpriteRenderer _renderer;
     ParallaxRenderer _parallax;
@@ -15,7 +15,7 @@ public class Moon : MonoBehaviour {
 	// Use this for initialization
 	void Awake()
     {
-        _tod = Singleton<GameManager>.Instance.TimeOfDayManager;
+        _tod = AutoSingleton<GlobalTimeManager>.Instance;
         // 540 minutes is 9 hours, the span from 18:00 dusk to 03:00.
         _duration = 60f * 9f;
         _renderer = GetComponent<SpriteRenderer>();

@@ -1,0 +1,5 @@
+[System.Serializable]
+public class FloatRange
+{
+	public float _max;
+}
