@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// The game's data tables, each parsed on first use from Resources/&lt;its config name&gt;.txt.
+/// </summary>
+public static class Databases
+{
+	private static KeyValueDatabase _keyValueDB;
+	private static LocalizationDatabase _localizationDB;
+	private static TournamentBracketsDatabase _tournamentBracketsDB;
+
+	public static KeyValueDatabase KeyValueDB
+	{
+		get { return Load(ref _keyValueDB); }
+	}
+
+	public static LocalizationDatabase LocalizationDB
+	{
+		get { return Load(ref _localizationDB); }
+	}
+
+	public static TournamentBracketsDatabase TournamentBracketsDB
+	{
+		get { return Load(ref _tournamentBracketsDB); }
+	}
+
+	private static T Load<T>(ref T database) where T : class, IDatabase, new()
+	{
+		if (database == null)
+		{
+			database = new T();
+			database.ParseConfig(Resources.Load<TextAsset>(database.GetConfigName()).text);
+		}
+		return database;
+	}
+}
