@@ -10,6 +10,10 @@ public static class Program
 	public static void Main()
 	{
 		var clock = AutoSingleton<GlobalTimeManager>.Instance;
+		foreach (SpecialOffer offer in AutoSingleton<SpecialOfferManager>.Instance.GetCurrentSpecialOffers())
+		{
+			Console.WriteLine("special offer {0} ({1}) until {2:u}", offer.Config.Id, offer.Config.ProductId, offer.Schedule.EndDate);
+		}
 
 		for (int minute = 0; minute <= 60; minute += 15)
 		{

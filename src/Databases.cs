@@ -8,6 +8,7 @@ public static class Databases
 	private static KeyValueDatabase _keyValueDB;
 	private static LocalizationDatabase _localizationDB;
 	private static TournamentBracketsDatabase _tournamentBracketsDB;
+	private static SpecialOfferDatabase _specialOfferDB;
 
 	public static KeyValueDatabase KeyValueDB
 	{
@@ -22,6 +23,11 @@ public static class Databases
 	public static TournamentBracketsDatabase TournamentBracketsDB
 	{
 		get { return Load(ref _tournamentBracketsDB); }
+	}
+
+	public static SpecialOfferDatabase SpecialOfferDB
+	{
+		get { return Load(ref _specialOfferDB); }
 	}
 
 	private static T Load<T>(ref T database) where T : class, IDatabase, new()

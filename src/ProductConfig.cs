@@ -1,0 +1,7 @@
+/// <summary>
+/// A product of the store.
+/// </summary>
+public class ProductConfig
+{
+	public string Id;
+}
