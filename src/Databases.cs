@@ -9,6 +9,7 @@ public static class Databases
 	private static LocalizationDatabase _localizationDB;
 	private static TournamentBracketsDatabase _tournamentBracketsDB;
 	private static SpecialOfferDatabase _specialOfferDB;
+	private static FishDatabase _fishDB;
 
 	public static KeyValueDatabase KeyValueDB
 	{
@@ -28,6 +29,11 @@ public static class Databases
 	public static SpecialOfferDatabase SpecialOfferDB
 	{
 		get { return Load(ref _specialOfferDB); }
+	}
+
+	public static FishDatabase FishDB
+	{
+		get { return Load(ref _fishDB); }
 	}
 
 	private static T Load<T>(ref T database) where T : class, IDatabase, new()

@@ -18,4 +18,14 @@ public class Player
 	}
 
 	public PlayerShop Shop { get; } = new PlayerShop();
+
+	public PlayerFishBook FishBook { get; } = new PlayerFishBook();
+
+	/// <summary>
+	/// The stats read the same catches as the fish book.
+	/// </summary>
+	public PlayerFishBook Stats
+	{
+		get { return FishBook; }
+	}
 }

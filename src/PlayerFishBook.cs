@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The player's catches: the best catch of each species met, in the order they were first met.
+/// </summary>
+public class PlayerFishBook
+{
+	private readonly List<FishConfig> _encountered = new List<FishConfig>();
+	private readonly Dictionary<string, FishProfile> _bestCatches = new Dictionary<string, FishProfile>();
+
+	/// <summary>
+	/// Records a catch; the better of a species is kept: the higher rating, then the longer.
+	/// </summary>
+	public void RecordCatch(FishProfile fish)
+	{
+		FishProfile best = GetFishEncounter(fish.Config.Id);
+		if (best == null)
+		{
+			_encountered.Add(fish.Config);
+		}
+		if (best == null || fish.GetRating() > best.GetRating() || fish.GetRating() == best.GetRating() && fish.GetLength() > best.GetLength())
+		{
+			_bestCatches[fish.Config.Id] = fish;
+		}
+	}
+
+	/// <summary>
+	/// The best catch of the species, or null when it was never met.
+	/// </summary>
+	public FishProfile GetFishEncounter(string fishId)
+	{
+		FishProfile best;
+		return _bestCatches.TryGetValue(fishId, out best) ? best : null;
+	}
+
+	public FishProfile GetFishProfile(FishConfig fish)
+	{
+		return GetFishEncounter(fish.Id);
+	}
+
+	public FishProfile GetFishBestCatch(FishConfig fish)
+	{
+		return GetFishEncounter(fish.Id);
+	}
+
+	public IEnumerable<FishConfig> GetFishesEncountered()
+	{
+		return _encountered;
+	}
+}
