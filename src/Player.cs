@@ -21,6 +21,8 @@ public class Player
 
 	public PlayerFishBook FishBook { get; } = new PlayerFishBook();
 
+	public PlayerLoot Loot { get; } = new PlayerLoot();
+
 	/// <summary>
 	/// The stats read the same catches as the fish book.
 	/// </summary>

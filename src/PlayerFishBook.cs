@@ -7,6 +7,7 @@ public class PlayerFishBook
 {
 	private readonly List<FishConfig> _encountered = new List<FishConfig>();
 	private readonly Dictionary<string, FishProfile> _bestCatches = new Dictionary<string, FishProfile>();
+	private readonly HashSet<string> _claimedRewards = new HashSet<string>();
 
 	/// <summary>
 	/// Records a catch; the better of a species is kept: the higher rating, then the longer.
@@ -46,5 +47,15 @@ public class PlayerFishBook
 	public IEnumerable<FishConfig> GetFishesEncountered()
 	{
 		return _encountered;
+	}
+
+	public bool IsRewardClaimed(string bookId, Rating rating)
+	{
+		return _claimedRewards.Contains(bookId + "." + rating);
+	}
+
+	public void ClaimReward(string bookId, Rating rating)
+	{
+		_claimedRewards.Add(bookId + "." + rating);
 	}
 }

@@ -99,7 +99,15 @@ namespace UnityEngine
 					int count = method.GetParameters().Length;
 					if (method.Name == methodName && (count == 0 || count == 1 && arg != null))
 					{
-						method.Invoke(c, count == 0 ? null : new[] { arg });
+						try
+						{
+							method.Invoke(c, count == 0 ? null : new[] { arg });
+						}
+						catch (TargetInvocationException e)
+						{
+							// Like Unity, an exception in a message is logged and the engine goes on.
+							Console.Error.WriteLine(e.InnerException);
+						}
 						return;
 					}
 				}
