@@ -23,6 +23,8 @@ public class Player
 
 	public PlayerLoot Loot { get; } = new PlayerLoot();
 
+	public PlayerGear Gear { get; } = new PlayerGear();
+
 	/// <summary>
 	/// The stats read the same catches as the fish book.
 	/// </summary>

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using TMPro;
 using UnityEngine;
@@ -7,22 +6,6 @@ using Xunit;
 
 public class TextAndTablesTests : SceneTest
 {
-	static string CaptureWarnings(Action action)
-	{
-		var previous = Console.Error;
-		var writer = new StringWriter();
-		Console.SetError(writer);
-		try
-		{
-			action();
-		}
-		finally
-		{
-			Console.SetError(previous);
-		}
-		return writer.ToString();
-	}
-
 	[Fact]
 	public void FishPowerRangeShowsIconAndRange()
 	{
