@@ -10,6 +10,9 @@ public static class Program
 	public static void Main()
 	{
 		var clock = AutoSingleton<GlobalTimeManager>.Instance;
+		var music = MusicManager.Instance;
+		AudioSource playing = music.transform.GetChild(0).GetComponent<AudioSource>();
+		Console.WriteLine("music plays {0} (loop {1})", playing.clip.name, playing.loop);
 		foreach (SpecialOffer offer in AutoSingleton<SpecialOfferManager>.Instance.GetCurrentSpecialOffers())
 		{
 			Console.WriteLine("special offer {0} ({1}) until {2:u}", offer.Config.Id, offer.Config.ProductId, offer.Schedule.EndDate);

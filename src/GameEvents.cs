@@ -12,6 +12,13 @@ public static class GameEvents
 	public static event Action<SpecialOffer> SpecialOfferActivatedEvent;
 	public static event Action<SpecialOffer> SpecialOfferPurchasedEvent;
 	public static event Action<SpecialOffer> SpecialOfferEndedEvent;
+	public static event Action<GameplayLocation> GameplayLocationLoadedEvent;
+	public static event Action<GameplayLocation> GameplayLocationLeftEvent;
+	public static event Action StartShowVideoEvent;
+	public static event Action FullyViewedVideoEvent;
+	public static event Action InterruptedVideoEvent;
+	public static event Action<string> AnimationCallbackEvent;
+	public static event Action<Message> MessageEvent;
 
 	public static void OnProductPurchase(ProductConfig product)
 	{
@@ -31,5 +38,40 @@ public static class GameEvents
 	public static void OnSpecialOfferEnded(SpecialOffer offer)
 	{
 		SpecialOfferEndedEvent?.Invoke(offer);
+	}
+
+	public static void OnGameplayLocationLoaded(GameplayLocation location)
+	{
+		GameplayLocationLoadedEvent?.Invoke(location);
+	}
+
+	public static void OnGameplayLocationLeft(GameplayLocation location)
+	{
+		GameplayLocationLeftEvent?.Invoke(location);
+	}
+
+	public static void OnStartShowVideo()
+	{
+		StartShowVideoEvent?.Invoke();
+	}
+
+	public static void OnFullyViewedVideo()
+	{
+		FullyViewedVideoEvent?.Invoke();
+	}
+
+	public static void OnInterruptedVideo()
+	{
+		InterruptedVideoEvent?.Invoke();
+	}
+
+	public static void OnAnimationCallback(string eventId)
+	{
+		AnimationCallbackEvent?.Invoke(eventId);
+	}
+
+	public static void OnMessage(Message message)
+	{
+		MessageEvent?.Invoke(message);
 	}
 }

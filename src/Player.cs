@@ -25,6 +25,8 @@ public class Player
 
 	public PlayerGear Gear { get; } = new PlayerGear();
 
+	public PlayerOptions Options { get; } = new PlayerOptions();
+
 	/// <summary>
 	/// The stats read the same catches as the fish book.
 	/// </summary>

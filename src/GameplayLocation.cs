@@ -1,0 +1,6 @@
+/// <summary>
+/// A place where the player fishes.
+/// </summary>
+public class GameplayLocation
+{
+}
