@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// The game's events; each On-method raises its event.
@@ -19,6 +20,10 @@ public static class GameEvents
 	public static event Action InterruptedVideoEvent;
 	public static event Action<string> AnimationCallbackEvent;
 	public static event Action<Message> MessageEvent;
+	public static event Action<TournamentEntry> TournamentEntryAddedEvent;
+	public static event Action<TournamentEntry> TournamentEntryEnteredEvent;
+	public static event Action<List<Tournament>> TournamentsExpiredEvent;
+	public static event Action<TournamentProfile> TournamentProfileChangedEvent;
 
 	public static void OnProductPurchase(ProductConfig product)
 	{
@@ -73,5 +78,25 @@ public static class GameEvents
 	public static void OnMessage(Message message)
 	{
 		MessageEvent?.Invoke(message);
+	}
+
+	public static void OnTournamentEntryAdded(TournamentEntry entry)
+	{
+		TournamentEntryAddedEvent?.Invoke(entry);
+	}
+
+	public static void OnTournamentEntryEntered(TournamentEntry entry)
+	{
+		TournamentEntryEnteredEvent?.Invoke(entry);
+	}
+
+	public static void OnTournamentsExpired(List<Tournament> tournaments)
+	{
+		TournamentsExpiredEvent?.Invoke(tournaments);
+	}
+
+	public static void OnTournamentProfileChanged(TournamentProfile profile)
+	{
+		TournamentProfileChangedEvent?.Invoke(profile);
 	}
 }

@@ -28,6 +28,11 @@ public class Player
 	public PlayerOptions Options { get; } = new PlayerOptions();
 
 	/// <summary>
+	/// The player's tournament rating, placed in the tournament brackets.
+	/// </summary>
+	public int TournamentRating;
+
+	/// <summary>
 	/// The stats read the same catches as the fish book.
 	/// </summary>
 	public PlayerFishBook Stats

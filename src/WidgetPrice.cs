@@ -1,0 +1,6 @@
+/// <summary>
+/// A price, shown as loot is.
+/// </summary>
+public class WidgetPrice : WidgetLoot
+{
+}
