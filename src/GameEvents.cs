@@ -24,6 +24,7 @@ public static class GameEvents
 	public static event Action<TournamentEntry> TournamentEntryEnteredEvent;
 	public static event Action<List<Tournament>> TournamentsExpiredEvent;
 	public static event Action<TournamentProfile> TournamentProfileChangedEvent;
+	public static event Action<Mode, int> ModeScoreChangedEvent;
 
 	public static void OnProductPurchase(ProductConfig product)
 	{
@@ -98,5 +99,10 @@ public static class GameEvents
 	public static void OnTournamentProfileChanged(TournamentProfile profile)
 	{
 		TournamentProfileChangedEvent?.Invoke(profile);
+	}
+
+	public static void OnModeScoreChanged(Mode mode, int score)
+	{
+		ModeScoreChangedEvent?.Invoke(mode, score);
 	}
 }

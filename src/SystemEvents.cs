@@ -6,9 +6,27 @@ using System;
 public static class SystemEvents
 {
 	public static event Action AudioVolumeChangedEvent;
+	public static event Action<LeaderboardRanked> LeaderboardRankedUpdatedEvent;
+	public static event Action<string> LeaderboardRankedUpdatingEvent;
+	public static event Action<string> LeaderboardRankedUpdateFailedEvent;
 
 	public static void OnAudioVolumeChanged()
 	{
 		AudioVolumeChangedEvent?.Invoke();
+	}
+
+	public static void OnLeaderboardRankedUpdated(LeaderboardRanked leaderboard)
+	{
+		LeaderboardRankedUpdatedEvent?.Invoke(leaderboard);
+	}
+
+	public static void OnLeaderboardRankedUpdating(string leaderboardId)
+	{
+		LeaderboardRankedUpdatingEvent?.Invoke(leaderboardId);
+	}
+
+	public static void OnLeaderboardRankedUpdateFailed(string leaderboardId)
+	{
+		LeaderboardRankedUpdateFailedEvent?.Invoke(leaderboardId);
 	}
 }

@@ -1,17 +1,31 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A tournament event: its config, its schedule and the custom entries players made for it.
+/// A tournament event: its config, schedule and mode, its ranked entry and the custom entries players
+/// made for it.
 /// </summary>
 public class Tournament
 {
 	private readonly List<TournamentEntry> _customEntries = new List<TournamentEntry>();
 	private readonly HashSet<string> _enteredCustom = new HashSet<string>();
 
-	public Tournament(TournamentConfig config, ScheduledEvent scheduledEvent)
+	private readonly TournamentEntry _rankedEntry = new TournamentEntry("ranked", TournamentType.ranked, false);
+
+	public Tournament(TournamentConfig config, ScheduledEvent scheduledEvent, Mode mode = null)
 	{
 		Config = config;
 		ScheduledEvent = scheduledEvent;
+		Mode = mode;
+	}
+
+	public Mode Mode { get; private set; }
+
+	/// <summary>
+	/// The entry that ranks every player of the tournament.
+	/// </summary>
+	public TournamentEntry GetRankedEntry()
+	{
+		return _rankedEntry;
 	}
 
 	public TournamentConfig Config { get; private set; }

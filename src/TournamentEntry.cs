@@ -18,4 +18,12 @@ public class TournamentEntry
 	/// Made by this player rather than another.
 	/// </summary>
 	public bool CreatedByUser { get; private set; }
+
+	/// <summary>
+	/// The entry's leaderboard on the game's server.
+	/// </summary>
+	public string GetLeaderboardId(Tournament tournament)
+	{
+		return tournament.Config.Id + "_" + UID;
+	}
 }

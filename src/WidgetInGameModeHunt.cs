@@ -216,7 +216,7 @@ public class WidgetInGameModeHunt : MonoBehaviour
         {
             var entry = _tournament.GetRankedEntry();
 
-            AutoSingleton<SocialManager>.Instance.Leaderboards.GetRankedLeaderboard(entry.GetLeaderboardId(_tournament), _tournament.Mode.BiggerIsBetter);
+            AutoSingleton<LeaderboardsManager>.Instance.RefreshRankedLeaderboard(entry.GetLeaderboardId(_tournament), _tournament.Mode.BiggerIsBetter);
         }
     }
 

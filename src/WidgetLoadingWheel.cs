@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Shown while something loads.
+/// </summary>
+public class WidgetLoadingWheel : MonoBehaviour
+{
+}
