@@ -238,7 +238,6 @@ namespace UnityEngine
 		public Transform parent
 		{
 			get { return _parent; }
-			set { SetParent(value); }
 		}
 
 		public int childCount
@@ -249,16 +248,6 @@ namespace UnityEngine
 		public Transform GetChild(int index)
 		{
 			return _children[index];
-		}
-
-		public int GetSiblingIndex()
-		{
-			return _parent == null ? 0 : _parent._children.IndexOf(this);
-		}
-
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent, true);
 		}
 
 		public void SetParent(Transform parent, bool worldPositionStays)

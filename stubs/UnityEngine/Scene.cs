@@ -305,50 +305,31 @@ namespace UnityEngine
 	public sealed class Coroutine
 	{
 		internal readonly MonoBehaviour _owner;
-		internal readonly Stack<IEnumerator> _stack = new Stack<IEnumerator>();
+		readonly IEnumerator _routine;
 		internal double _waitUntil;
-		internal Coroutine _waitFor;
 		internal bool _done;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			_owner = owner;
-			_stack.Push(routine);
+			_routine = routine;
 		}
 
 		internal bool Ready()
 		{
-			return Time._time >= _waitUntil - 1e-6 && (_waitFor == null || _waitFor._done);
+			return Time._time >= _waitUntil - 1e-6;
 		}
 
-		/// Runs the routine up to its next yield: null waits a frame, WaitForSeconds its time, a nested
-		/// routine runs in place, a Coroutine until it ends.
+		/// Runs the routine up to its next yield: WaitForSeconds waits its time, anything else a frame.
 		internal void Step()
 		{
-			_waitFor = null;
-			while (!_done)
+			if (!_routine.MoveNext())
 			{
-				var top = _stack.Peek();
-				if (!top.MoveNext())
-				{
-					_stack.Pop();
-					_done = _stack.Count == 0;
-					continue;
-				}
-				switch (top.Current)
-				{
-					case WaitForSeconds wait:
-						_waitUntil = Time._time + wait._seconds;
-						return;
-					case IEnumerator nested:
-						_stack.Push(nested);
-						continue;
-					case Coroutine other:
-						_waitFor = other;
-						return;
-					default:
-						return;
-				}
+				_done = true;
+			}
+			else if (_routine.Current is WaitForSeconds wait)
+			{
+				_waitUntil = Time._time + wait._seconds;
 			}
 		}
 	}

@@ -23,11 +23,6 @@ namespace UnityEngine
 		{
 			get { return new Vector2(1, 1); }
 		}
-
-		public override string ToString()
-		{
-			return string.Format("({0:F2}, {1:F2})", x, y);
-		}
 	}
 
 	public struct Vector3
