@@ -35,9 +35,9 @@ public class Moon : MonoBehaviour {
             DateTime now = _tod.GetCurrentTime();
             TimeSpan timeSinceStart = now - GetCurrentStartTime(now);
             float counter = (float)timeSinceStart.TotalMinutes / _duration;
-            // Visibility rises to 0.5 at the midpoint, 22:30, and then falls. After the 9-hour
-            // span it goes negative and does not clamp.
-            float visible = counter > 0.5f ? (1.0f - counter) : Mathf.Max(0.0f, counter);
+            // Visibility rises to 0.5 at the midpoint, 22:30, and then falls; after the 9-hour
+            // span it stays at 0.
+            float visible = counter > 0.5f ? Mathf.Max(0.0f, 1.0f - counter) : Mathf.Max(0.0f, counter);
             // 0.5f because texture is twice as big
             // now so that it uses the same interpolation times as the rest
 

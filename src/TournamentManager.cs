@@ -29,7 +29,7 @@ public class TournamentManager : AutoSingleton<TournamentManager>
 
 	/// <summary>
 	/// Spends the tournament's price and adds a custom entry made by the player; when the player lacks the
-	/// price nothing is made. Like a request to the game's server, it is done on the next frame, and onDone
+	/// price, or the tournament's event is not active, nothing is made. Like a request to the game's server, it is done on the next frame, and onDone
 	/// runs then either way.
 	/// </summary>
 	public void CreateCustomTournament(Tournament tournament, Action onDone)
@@ -42,7 +42,7 @@ public class TournamentManager : AutoSingleton<TournamentManager>
 		yield return null;
 		Price price = tournament.Config.GetPrice();
 		var loot = Player.Current.Loot;
-		if (loot.GetAmount(price.LootId) >= price.Amount)
+		if (tournament.ScheduledEvent.IsActive() && loot.GetAmount(price.LootId) >= price.Amount)
 		{
 			loot.Add(price.LootId, -price.Amount);
 			var entry = new TournamentEntry(Guid.NewGuid().ToString("N"), TournamentType.custom, true);

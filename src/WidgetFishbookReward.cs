@@ -4,6 +4,7 @@ using UnityEngine.UI;
 
 [RequireComponent(typeof(Button))]
 [RequireComponent(typeof(Animator))]
+[RequireComponent(typeof(Image))]
 public class WidgetFishbookReward : MonoBehaviour
 {
     [SerializeField] RectTransform _rewardTransform;
@@ -24,8 +25,7 @@ public class WidgetFishbookReward : MonoBehaviour
     }
 
     /// <summary>
-    /// Button and Animator are guaranteed by RequireComponent, but Image is not, and OnEnable and
-    /// OnDisable use it without a null check.
+    /// Button, Animator and Image are guaranteed by RequireComponent; OnEnable and OnDisable use them.
     /// </summary>
     void Awake()
     {

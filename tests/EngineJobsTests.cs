@@ -159,6 +159,10 @@ public class EngineJobsTests : SceneTest
 		AdvanceClockTo(new TimeSpan(1, 0, 0));
 		Assert.Equal(2 * (1 - 420f / 540), sprite.color.a, 2);
 
+		AdvanceClockTo(new TimeSpan(3, 30, 0));
+		Assert.Equal(0f, sprite.color.a);
+		Assert.Equal(1f, go.transform.localPosition.y);
+
 		AdvanceClockTo(new TimeSpan(12, 0, 0));
 		Assert.Equal(0f, sprite.color.a);
 		Assert.Equal(1f, go.transform.localPosition.y);

@@ -48,8 +48,7 @@ public class FishBookRewardTests : SceneTest
 	{
 		var widget = WidgetFishbookReward.Create(new FishBookConfig(), Rating.B);
 		Assert.Equal(0, Field<RectTransform>(widget, "_rewardTransform").childCount);
-		var image = widget.gameObject.AddComponent<Image>();
-		Wire(widget, "_image", image);
+		var image = widget.GetComponent<Image>();
 		var caption = Field<WidgetLocalizedText>(widget, "_caption").gameObject;
 
 		widget.enabled = false;

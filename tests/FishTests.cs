@@ -55,8 +55,10 @@ public class FishTests : SceneTest
 		var popup = Object.FindObjectOfType<PopupFish>();
 		Assert.Same(Trout, popup.FishConfig);
 		Assert.Null(popup.FishProfile);
-		Object.Destroy(popup.gameObject);
 		row.ShowFishPopup();
+		Assert.Same(popup, Object.FindObjectOfType<PopupFish>());
+		Object.Destroy(popup.gameObject);
+		EngineLoop.Frame(0.1f);
 		Assert.Same(caught, Object.FindObjectOfType<PopupFish>().FishProfile);
 	}
 

@@ -90,7 +90,7 @@ public class TournamentTests : SceneTest
 	public void ExpiredTournamentHidesCreate()
 	{
 		var now = DateTime.UtcNow;
-		var tournament = new Tournament(new TournamentConfig { Id = "flash", Price = new Price(LootDatabase.LOOT_COIN_ID, 0) }, new ScheduledEvent(now.AddHours(-1), now.AddMilliseconds(200)));
+		var tournament = new Tournament(new TournamentConfig { Id = "flash", Price = new Price(LootDatabase.LOOT_COIN_ID, 10) }, new ScheduledEvent(now.AddHours(-1), now.AddMilliseconds(200)));
 		var panel = (UnityEngine.Object.Instantiate(Resources.Load("WidgetTournamentCustom")) as GameObject).GetComponent<WidgetTournamentCustom>().Setup(tournament);
 		var create = Field<WidgetButton>(panel, "_btnCreate");
 		Assert.True(create.gameObject.activeSelf);
@@ -100,5 +100,12 @@ public class TournamentTests : SceneTest
 		Assert.True(create.gameObject.activeSelf);
 		GameEvents.OnTournamentsExpired(new List<Tournament> { tournament });
 		Assert.False(create.gameObject.activeSelf);
+
+		Player.Current.Loot.Add(LootDatabase.LOOT_COIN_ID, 10);
+		panel.Create();
+		EngineLoop.Frame(0.1f);
+		Assert.Empty(tournament.GetCustomEntries());
+		Assert.Equal(10, Player.Current.Loot.GetAmount(LootDatabase.LOOT_COIN_ID));
+		Assert.True(create.Button.interactable);
 	}
 }
