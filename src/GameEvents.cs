@@ -25,6 +25,7 @@ public static class GameEvents
 	public static event Action<List<Tournament>> TournamentsExpiredEvent;
 	public static event Action<TournamentProfile> TournamentProfileChangedEvent;
 	public static event Action<Mode, int> ModeScoreChangedEvent;
+	public static event Action<string> LootChangedEvent;
 
 	public static void OnProductPurchase(ProductConfig product)
 	{
@@ -104,5 +105,10 @@ public static class GameEvents
 	public static void OnModeScoreChanged(Mode mode, int score)
 	{
 		ModeScoreChangedEvent?.Invoke(mode, score);
+	}
+
+	public static void OnLootChanged(string lootId)
+	{
+		LootChangedEvent?.Invoke(lootId);
 	}
 }

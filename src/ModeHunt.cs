@@ -11,6 +11,7 @@ public class ModeHunt : Mode
 	{
 		FishHunted = fishHunted;
 		BiggerIsBetter = true;
+		GameEvents.MessageEvent += OnMessage;
 	}
 
 	public FishConfig FishHunted { get; private set; }
@@ -22,6 +23,18 @@ public class ModeHunt : Mode
 	{
 		FishProfile fish;
 		return _caught.TryGetValue(fishId, out fish) ? fish : null;
+	}
+
+	/// <summary>
+	/// A catch message of the hunted fish records its catch.
+	/// </summary>
+	private void OnMessage(Message message)
+	{
+		var fish = message is MessageCatchedEntity ? message.To as FishEntity : null;
+		if (fish != null && fish.Config.Id == FishHunted.Id)
+		{
+			RecordCatch(fish.Profile);
+		}
 	}
 
 	/// <summary>

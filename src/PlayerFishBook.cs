@@ -9,6 +9,23 @@ public class PlayerFishBook
 	private readonly Dictionary<string, FishProfile> _bestCatches = new Dictionary<string, FishProfile>();
 	private readonly HashSet<string> _claimedRewards = new HashSet<string>();
 
+	public PlayerFishBook()
+	{
+		GameEvents.MessageEvent += OnMessage;
+	}
+
+	/// <summary>
+	/// A catch message of a fish records its catch; other messages and entities record nothing.
+	/// </summary>
+	private void OnMessage(Message message)
+	{
+		var fish = message is MessageCatchedEntity ? message.To as FishEntity : null;
+		if (fish != null)
+		{
+			RecordCatch(fish.Profile);
+		}
+	}
+
 	/// <summary>
 	/// Records a catch; the better of a species is kept: the higher rating, then the longer.
 	/// </summary>

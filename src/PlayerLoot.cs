@@ -16,5 +16,6 @@ public class PlayerLoot
 	public void Add(string lootId, int amount)
 	{
 		_amounts[lootId] = GetAmount(lootId) + amount;
+		GameEvents.OnLootChanged(lootId);
 	}
 }

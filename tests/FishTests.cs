@@ -39,7 +39,10 @@ public class FishTests : SceneTest
 		Assert.Equal("<sprite=0>?", PowerShown(unmet));
 
 		var caught = new FishProfile(Trout, Rating.B, 30, 8);
-		Player.Current.FishBook.RecordCatch(caught);
+		GameEvents.OnMessage(new Message(new FishEntity(caught)));
+		GameEvents.OnMessage(new MessageCatchedEntity(caught));
+		Assert.Null(Player.Current.FishBook.GetFishEncounter("trout"));
+		GameEvents.OnMessage(new MessageCatchedEntity(new FishEntity(caught)));
 		var met = WidgetFishListEntry.Create(Trout);
 		Assert.True(Field<WidgetLocalizedText>(met, "_bait").gameObject.activeSelf);
 		Assert.Equal("Common insect", Text(met, "_bait"));

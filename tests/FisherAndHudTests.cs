@@ -57,10 +57,14 @@ public class FisherAndHudTests : SceneTest
 		Assert.Equal(Vector2.zero, image.rectTransform.offsetMin);
 		Assert.Equal(Vector2.zero, image.rectTransform.offsetMax);
 
+		RewardFactory.Create(new Price(LootDatabase.LOOT_COIN_ID, 50), null).Redeem();
+		Player.Current.Loot.Add(LootDatabase.LOOT_STAR_ID, 3);
+		Assert.Equal("<sprite=6>300", Text(hud, "_lootInventory"));
+
 		hud.Setup(LootDatabase.LOOT_STAR_ID);
 		Assert.Equal(1, frame.childCount);
 		Assert.True(image == null);
 		Assert.Equal(LootDatabase.LOOT_STAR_ID, frame.GetChild(0).name);
-		Assert.Equal("<sprite=7>0", Text(hud, "_lootInventory"));
+		Assert.Equal("<sprite=7>3", Text(hud, "_lootInventory"));
 	}
 }

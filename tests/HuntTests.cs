@@ -36,9 +36,11 @@ public class HuntTests : SceneTest
 		Assert.Equal("2", position.text);
 
 		var best = new FishProfile(pike, Rating.B, 42.5f, 14);
-		mode.RecordCatch(best);
-		mode.RecordCatch(new FishProfile(pike, Rating.S, 30, 20));
+		GameEvents.OnMessage(new MessageCatchedEntity(new FishEntity(best)));
+		GameEvents.OnMessage(new MessageCatchedEntity(new FishEntity(new FishProfile(pike, Rating.S, 30, 20))));
+		GameEvents.OnMessage(new MessageCatchedEntity(new FishEntity(new FishProfile(Databases.FishDB.GetFishConfig("trout"), Rating.S, 90, 20))));
 		Assert.Same(best, mode.GetFishCaught("pike"));
+		Assert.Null(mode.GetFishCaught("trout"));
 		Assert.Equal("42.5 cm", Text(hud, "_bestScore"));
 		Assert.Equal("Pike", Text(Field<WidgetFish>(Field<WidgetCatch>(hud, "_widgetCatch"), "_fish"), "_name"));
 
