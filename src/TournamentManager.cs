@@ -29,8 +29,8 @@ public class TournamentManager : AutoSingleton<TournamentManager>
 
 	/// <summary>
 	/// Spends the tournament's price and adds a custom entry made by the player; when the player lacks the
-	/// price, or the tournament's event is not active, nothing is made. Like a request to the game's server, it is done on the next frame, and onDone
-	/// runs then either way.
+	/// price, or the tournament's event is not active, nothing is made. Like a request to the game's server,
+	/// it is done on the next frame, and onDone runs then either way.
 	/// </summary>
 	public void CreateCustomTournament(Tournament tournament, Action onDone)
 	{
