@@ -5,8 +5,8 @@ public static class ScheduledEventHelper
 {
     /// <summary>
     /// Returns null when trusted time is unavailable, the event has ended, or no further occurrence
-    /// fits. Duration and repeat are in minutes; a negative duration means the event runs until the
-    /// end date.
+    /// fits. Duration and repeat are in minutes; a duration of zero or less means the event runs
+    /// until the end date.
     /// </summary>
     public static ScheduledEvent GetScheduledEvent(DateTime eventStartDate, DateTime eventEndDate, int duration, int repeat, bool forceNext = false)
     {
@@ -18,7 +18,7 @@ public static class ScheduledEventHelper
         if (now < eventStartDate)
         {
             // if no duration is specified, then the event will run till the end date
-            DateTime occuranceEndTime = duration >= 0 ? eventStartDate.AddMinutes(duration) : eventEndDate;
+            DateTime occuranceEndTime = duration > 0 ? eventStartDate.AddMinutes(duration) : eventEndDate;
             // A future event reports only its first occurrence, even if it repeats.
             return new ScheduledEvent(eventStartDate, occuranceEndTime);
         }

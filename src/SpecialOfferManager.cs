@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using P31RestKit;
 using Valnevex;
 using Phoenix.Connect;
@@ -116,6 +117,9 @@ public class SpecialOfferManager : AutoSingleton<SpecialOfferManager>
 
 	private void OnSpecialOfferExpired(SpecialOffer offer, Timer timer)
 	{
+		// An offer bought before its timer fired has already ended.
+		if (!GetCurrentSpecialOffers().Contains(offer)) return;
+
 		Player.Current.Shop.RemoveSpecialOffer(offer);
 		GameEvents.OnSpecialOfferEnded(offer);
 		RefreshSpecialOffers();

@@ -5,6 +5,8 @@ using UnityEngine;
 public class WaterRayEffect : MonoBehaviour
 {
     private MeshFilter _meshFilter;
+
+    private Mesh _mesh;
 	
 	public float _angle;
     //The ray width can be adjusted by setting the value here
@@ -31,9 +33,13 @@ public class WaterRayEffect : MonoBehaviour
 
     private void Refresh()
     {
-        // A fresh mesh is built every frame, so editor changes to width, depth and colour show at
+        // The one mesh is rebuilt every frame, so editor changes to width, depth and colour show at
         // once.
-        _meshFilter.sharedMesh = new Mesh();
+        if (_mesh == null)
+        {
+            _mesh = new Mesh();
+        }
+        _meshFilter.sharedMesh = _mesh;
 
         _meshFilter.sharedMesh.Clear();
 

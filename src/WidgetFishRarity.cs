@@ -55,14 +55,14 @@ public class WidgetFishRarity : MonoBehaviour
 
     /// <summary>
     /// Divides the width among the columns after removing the gaps, e.g. width 100, spacing 4, 3
-    /// columns gives cells of (100-12)/3, about 29.3 wide, at full height.
+    /// columns gives cells of (100-8)/3, about 30.7 wide, at full height.
     /// </summary>
     void Refresh()
     {
         // A zero constraint count is skipped to avoid dividing by zero.
         if(_rectTransform != null && _gridLayout != null && _gridLayout.constraintCount > 0)
         {
-            _gridLayout.cellSize = new Vector2((_rectTransform.rect.width - (_gridLayout.spacing.x * _gridLayout.constraintCount)) / _gridLayout.constraintCount, _rectTransform.rect.height);
+            _gridLayout.cellSize = new Vector2((_rectTransform.rect.width - (_gridLayout.spacing.x * (_gridLayout.constraintCount - 1))) / _gridLayout.constraintCount, _rectTransform.rect.height);
         }
     }
 }

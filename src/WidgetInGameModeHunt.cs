@@ -194,6 +194,9 @@ public class WidgetInGameModeHunt : MonoBehaviour
     /// </summary>
     private void OnModeScoreChanged(Mode mode, int score)
     {
+        // Setup left these unset for a mode other than hunt or without a fish widget.
+        if (_modeHunt == null || _fishHunted == null) return;
+
         var fishProfile = _modeHunt.GetFishCaught(_fishHunted.Id);
 
         if (fishProfile != null)
@@ -216,7 +219,10 @@ public class WidgetInGameModeHunt : MonoBehaviour
         {
             var entry = _tournament.GetRankedEntry();
 
-            AutoSingleton<LeaderboardsManager>.Instance.RefreshRankedLeaderboard(entry.GetLeaderboardId(_tournament), _tournament.Mode.BiggerIsBetter);
+            if (entry != null)
+            {
+                AutoSingleton<LeaderboardsManager>.Instance.RefreshRankedLeaderboard(entry.GetLeaderboardId(_tournament), _tournament.Mode.BiggerIsBetter);
+            }
         }
     }
 

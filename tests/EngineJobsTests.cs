@@ -83,9 +83,11 @@ public class EngineJobsTests : SceneTest
 		Assert.Equal(new[] { 0, 1, 3, 1, 2, 3 }, filter.sharedMesh.triangles);
 		Assert.All(filter.sharedMesh.colors, c => Assert.Equal(new Color(0.125f, 0.125f, 0.125f, 1f), c));
 
+		var mesh = filter.sharedMesh;
 		ray._depth = 3;
 		ray._color = default(Color);
 		EngineLoop.Frame(0.1f);
+		Assert.Same(mesh, filter.sharedMesh);
 		Assert.Equal(-3f, filter.sharedMesh.vertices[2].y);
 		Assert.All(filter.sharedMesh.colors, c => Assert.Equal(Color.white, c));
 	}
@@ -104,7 +106,7 @@ public class EngineJobsTests : SceneTest
 
 		Assert.Same(rarity, rarity.Setup(Rarity.Rare));
 		Assert.Equal(new[] { true, true, true, false, false }, stars.Select(s => s.activeSelf));
-		Assert.Equal(88f / 3, grid.cellSize.x, 3);
+		Assert.Equal(92f / 3, grid.cellSize.x, 3);
 		Assert.Equal(20f, grid.cellSize.y);
 
 		rarity.SetupRarity(Rarity.Legendary);

@@ -72,5 +72,13 @@ public class HuntTests : SceneTest
 
 		hud.ShowLeaderboard();
 		Assert.Same(tournament, UnityEngine.Object.FindObjectOfType<PopupTournament>().Tournament);
+
+		var noFish = (UnityEngine.Object.Instantiate(Resources.Load("WidgetInGameModeHunt")) as GameObject).GetComponent<WidgetInGameModeHunt>();
+		Wire(noFish, "_widgetFish", null);
+		noFish.Setup(tournament);
+		GameEvents.OnModeScoreChanged(mode, 1);
+		hud.Setup(new Tournament(new TournamentConfig { Id = "Cup" }, tournament.ScheduledEvent, new Mode()));
+		GameEvents.OnModeScoreChanged(mode, 1);
+		Assert.Equal("42.5 cm", Text(hud, "_bestScore"));
 	}
 }
