@@ -190,7 +190,7 @@ public class WidgetInGameModeHunt : MonoBehaviour
     }
 
     /// <summary>
-    /// This fires for any score change and always rereads the best catch of the hunted fish.
+    /// This fires for any score change and rereads the best catch of the hunted fish, if any.
     /// </summary>
     private void OnModeScoreChanged(Mode mode, int score)
     {
