@@ -33,11 +33,9 @@ public class WidgetFishPowerRange : MonoBehaviour
         	if(_showIcon)
         	{
 		        // The icon is a TextMesh Pro inline sprite tag placed in front of the number.
-		        var textMeshProIcon = InlineSpriteHelper.GetTMProSprite("FishDefence");
+		        var textMeshProIcon = InlineSpriteHelper.GetTMProSprite(InlineSpriteHelper.FISH_DEFENCE);
 
-		        var textMeshProString = string.Format("{0}{1}", textMeshProIcon, powerStr);
-
-		        text.text = textMeshProString;
+		        text.text = string.Format("{0}{1}", textMeshProIcon, powerStr);
         	}
         	else
         	{
