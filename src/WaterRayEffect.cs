@@ -47,14 +47,14 @@ public class WaterRayEffect : MonoBehaviour
         Vector3[] normals = new Vector3[4];
         Vector2[] uv = new Vector2[4];
 
-        float _halfWidth = _width * 0.5f;
+        float halfWidth = _width * 0.5f;
         // The quad hangs downward from y = 0; a depth of 6 puts its bottom edge at y = -6.
-        float _halfDepth = -_depth;
+        float bottom = -_depth;
 
-        vertices[0] = new Vector3(-_halfWidth, 0, 0);
-        vertices[1] = new Vector3(_halfWidth, 0, 0);
-        vertices[2] = new Vector3(_halfWidth, _halfDepth, 0);
-        vertices[3] = new Vector3(-_halfWidth, _halfDepth, 0);
+        vertices[0] = new Vector3(-halfWidth, 0, 0);
+        vertices[1] = new Vector3(halfWidth, 0, 0);
+        vertices[2] = new Vector3(halfWidth, bottom, 0);
+        vertices[3] = new Vector3(-halfWidth, bottom, 0);
 
         for (int i = 0; i < 4; i++)
         {
