@@ -17,18 +17,18 @@ public class WaterBackgroundEffect : MonoBehaviour
 
 	public void Update()
 	{
-        const float _speed = 0.01f;
-        const float _amplitude = 0.01f;
-		const float _twoPI = Mathf.PI * 2;
+        const float speedX = 0.01f;
+        const float speedY = 0.01f;
+		const float twoPI = Mathf.PI * 2;
         // 1000 s holds a whole number of cycles for both frequencies (130 and 170), so wrapping
         // the time causes no jump in the wave.
-        float _timeInSeconds = Time.time % 1000;
-        float _frequncyX = 0.13f;
-        float _frequncyY = 0.17f;
+        float timeInSeconds = Time.time % 1000;
+        float frequencyX = 0.13f;
+        float frequencyY = 0.17f;
 		// The drift speed wavers between 0.8 and 1.2 times 0.01, i.e. 0.008 to 0.012 UV units per
 		// second.
-		_x += -(1 + 0.2f * Mathf.Cos(_timeInSeconds * _twoPI * _frequncyX)) * _speed * Time.deltaTime;
-		_y += (1 + 0.2f * Mathf.Cos(_timeInSeconds * _twoPI * _frequncyY)) * _amplitude * Time.deltaTime; 
+		_x += -(1 + 0.2f * Mathf.Cos(timeInSeconds * twoPI * frequencyX)) * speedX * Time.deltaTime;
+		_y += (1 + 0.2f * Mathf.Cos(timeInSeconds * twoPI * frequencyY)) * speedY * Time.deltaTime; 
 		_waterMaterial.SetTextureOffset("_MainTex", new Vector2(_x, _y));
 	}
 }
