@@ -20,11 +20,11 @@ public class WidgetFishRarity : MonoBehaviour
     {
         // The rarity's enum value is the number of stars lit, e.g. 3 lights stars 0 to 2; values
         // above the array length light all stars.
-        var iterator = (int)rarity;
+        var starsLit = (int)rarity;
 
         for (int i = 0; i < _stars.Length; i++)
         {
-            _stars[i].gameObject.SetActive(i < iterator);
+            _stars[i].gameObject.SetActive(i < starsLit);
         }
 
         // Setup sets the cached components on its first call; before that, Refresh does nothing.
