@@ -30,13 +30,13 @@ public static class ScheduledEventHelper
         }
 
         // event has no specified duration, it is an always running event
-        if (duration <= 0f) return forceNext ? null : new ScheduledEvent(eventStartDate, eventEndDate);
+        if (duration <= 0) return forceNext ? null : new ScheduledEvent(eventStartDate, eventEndDate);
 
         // calculate X minutes elapsed from first event occurance
         double range = (now - eventStartDate).TotalMinutes;
 
         // event is a one shot occurance
-        if (repeat <= 0f)
+        if (repeat <= 0)
         {
             // is event still running?
             if (!forceNext && range < duration)
