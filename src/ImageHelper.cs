@@ -20,7 +20,7 @@ public class ImageHelper
 	{
 		// Warnings are logged only in useDefault mode. This also stops the placeholder lookup,
 		// which uses the nothing mode, from warning about itself.
-		return CreateImage(path, mode, (mode == FailMode.useDefault) ? true : false);
+		return CreateImage(path, mode, mode == FailMode.useDefault);
 	}
 
 	private static GameObject CreateImage(string path, FailMode mode, bool logWarning)
