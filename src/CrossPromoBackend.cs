@@ -11,15 +11,13 @@ public abstract class CrossPromoBackend<T> : AutoSingleton<T> where T : UnityEng
 
     private void OnEnable()
     {
-        BackendEvents.CloudCurrentIdentityChangedEvent += new Action(this.OnCloudCurrentIdentityChanged);
+        BackendEvents.CloudCurrentIdentityChangedEvent += this.OnCloudCurrentIdentityChanged;
         this.RegisterEvents();
     }
 
     private void OnDisable()
     {
-        // A fresh delegate still removes the handler, since delegates compare by target and
-        // method.
-        BackendEvents.CloudCurrentIdentityChangedEvent -= new Action(this.OnCloudCurrentIdentityChanged);
+        BackendEvents.CloudCurrentIdentityChangedEvent -= this.OnCloudCurrentIdentityChanged;
         this.UnregisterEvents();
     }
 
