@@ -7,7 +7,7 @@ public class BackendNotificationsApiClient
 		Credentials credentials = BackendCredentialsManager.CurrentCredentials;
 		// Either 200 or 204 counts as success and the response body is ignored; a failed post is
 		// not retried.
-		BackendApiClient.PostJson("/rest/notifications/push", credentials, null, MiniJsonExtensions.toJson(push.ToJsonData()), delegate(Valnevex.HttpResponse response)
+		BackendApiClient.PostJson("/rest/notifications/push", credentials, null, push.ToJsonData().toJson(), delegate(Valnevex.HttpResponse response)
 		{
 			if (onSuccess != null)
 			{
@@ -24,7 +24,7 @@ public class BackendNotificationsApiClient
 	{
 		Credentials credentials = BackendCredentialsManager.CurrentCredentials;
 		// Same success codes and no-retry rule as Push; only the endpoint differs.
-		BackendApiClient.PostJson("/rest/notifications/pushMsg", credentials, null, MiniJsonExtensions.toJson(push.ToJsonData()), delegate(Valnevex.HttpResponse response)
+		BackendApiClient.PostJson("/rest/notifications/pushMsg", credentials, null, push.ToJsonData().toJson(), delegate(Valnevex.HttpResponse response)
 		{
 			if (onSuccess != null)
 			{
