@@ -14,17 +14,14 @@ public struct FriendScoreContextData
 	/// </summary>
 	public static FriendScoreContextData FromJsonData(Hashtable jsonData)
 	{
-		FriendScoreContextData data =
-			new FriendScoreContextData
-			{
-				ValnevexId = JsonUtil.ExtractString(jsonData, "ValnevexId", string.Empty),
-				DisplayName = JsonUtil.ExtractString(jsonData, "DisplayName", string.Empty),
-				LeaderboardType = JsonUtil.ExtractString(jsonData, "LeaderboardType", string.Empty),
-				PreviousScore = JsonUtil.ExtractInt(jsonData, "PreviousScore", 0, false),
-				NewScore = JsonUtil.ExtractInt(jsonData, "NewScore", 0, false),
-			};
-
-		return data;
+		return new FriendScoreContextData
+		{
+			ValnevexId = JsonUtil.ExtractString(jsonData, "ValnevexId", string.Empty),
+			DisplayName = JsonUtil.ExtractString(jsonData, "DisplayName", string.Empty),
+			LeaderboardType = JsonUtil.ExtractString(jsonData, "LeaderboardType", string.Empty),
+			PreviousScore = JsonUtil.ExtractInt(jsonData, "PreviousScore", 0, false),
+			NewScore = JsonUtil.ExtractInt(jsonData, "NewScore", 0, false),
+		};
 	}
 
 	/// <summary>

@@ -19,13 +19,10 @@ public class PublicProfile
 			return null;
 		}
 
-		PublicProfile pp =
-			new PublicProfile
-			{
-				XP = JsonUtil.ExtractInt(jsonData, "XP", 0),
-			};
-
-		return pp;
+		return new PublicProfile
+		{
+			XP = JsonUtil.ExtractInt(jsonData, "XP", 0),
+		};
 	}
 
 	public Hashtable ToJsonData()
