@@ -1,9 +1,5 @@
 public class BackendTapjoyMessage : BackendMessage
 {
-	public BackendTapjoyMessage() : base()
-	{
-	}
-
 	protected override void RedeemReward()
 	{
 		// The game event fires before the reward is granted through the base overload.

@@ -4,10 +4,6 @@ public class PublicProfile
 {
 	public int XP;
 
-	public PublicProfile()
-	{
-	}
-
 	/// <summary>
 	/// Returns null for a null or empty table, so callers must handle a missing profile; a missing
 	/// XP key yields 0.

@@ -32,8 +32,6 @@ public class TournamentBracketsDatabase : IDatabase
 {
 	private Dictionary<string, TournamentBracketConfig> _tournamentBracketsDatabase = new Dictionary<string, TournamentBracketConfig>();
 
-	public TournamentBracketsDatabase() : base() { }
-
 	public string GetConfigName()
 	{
 		return "TournamentBrackets";

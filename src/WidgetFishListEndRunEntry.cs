@@ -9,10 +9,6 @@ public class WidgetFishListEndRunEntry : WidgetFishListEntry
 	[SerializeField]
 	private WidgetLocalizedText _best;
 
-	public WidgetFishListEndRunEntry()
-	{
-	}
-
 	/// <summary>
 	/// Loads the prefab named after this type from Resources, so the prefab name must match the
 	/// class name exactly.
