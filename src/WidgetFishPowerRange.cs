@@ -52,21 +52,21 @@ public class WidgetFishPowerRange : MonoBehaviour
     /// </summary>
     public string GetFishPowerString(int min, int max)
     {
-        string sp;
+        string powerStr;
 
         if(min <= 0 || max <= 0)
         {
-            sp = "?";
+            powerStr = "?";
         }
         else if(min == max)
         {
-            sp = string.Format("{0}+", min);
+            powerStr = string.Format("{0}+", min);
         }
         else
         {
-            sp = string.Format("{0} - {1}+", min, max);
+            powerStr = string.Format("{0} - {1}+", min, max);
         }
 
-        return sp;
+        return powerStr;
     }
 }
